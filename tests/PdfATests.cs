@@ -1,11 +1,15 @@
+using System.Collections.Generic;
 using System.IO;
 using RalraRa;
 using Xunit;
 
 namespace Tests
 {
-    public class PdfATests
+    public class PdfATests : IClassFixture<ArkFixture>
     {
+        readonly ArkFixture ark;
+        public PdfATests(ArkFixture ark) { this.ark = ark; }
+
         static string TempFile(string name, string content)
         {
             string dir = Path.Combine(Path.GetTempPath(), "pdfatest_" + System.Guid.NewGuid().ToString("N"));
@@ -55,6 +59,33 @@ namespace Tests
             Assert.Equal("Errore di comunicazione", p.InternalConvertToPdfA("12"));
             p.IdWs = "ticket";
             Assert.Equal("Errore di comunicazione", p.InternalConvertToPdfA("12"));
+        }
+    
+        [Fact]
+        public void InternalConvertToPdfA_ReadsTheArchiveDocumentAndReachesTheDriverRefusal()
+        {
+            RalraRa.ArkService.ArkService ws = new RalraRa.ArkService.ArkService();
+            ws.Url = ark.Url + "/webservice/ArkService.asmx";
+            string ticket = ws.GetAuthenticationTicket("mario", "segreta", "IT").idTicket;
+            string tmp = ws.GetFileTempName();
+            ws.AppendChunk(tmp, new byte[] { 65, 66 }, 0, 2);
+            RalraRa.ArkService.DocumentInfoWS doc = new RalraRa.ArkService.DocumentInfoWS();
+            doc.IdStudio = "STUDIO1"; doc.IdSede = "SEDE1"; doc.TempServerFileName = tmp; doc.FileName = "lettera.doc";
+            int id = ws.RegistraDocumento(ticket, doc, false, false).IDAnagraficaDocumento;
+
+            PdfA p = new PdfA();
+            p.IdWs = ticket;
+            p.UrlWebServices = ark.Url;
+            string res = null;
+            string missing = null;
+            List<string> dialogs = Helpers.Answering(System.Windows.Forms.DialogResult.OK, () =>
+            {
+                res = p.InternalConvertToPdfA(id.ToString());
+                missing = p.InternalConvertToPdfA("999|" + id);
+            });
+            Assert.Equal(2, dialogs.Count);
+            Assert.StartsWith("ERROR: conversione", res);
+            Assert.Equal("Documento 999 non trovato", missing);
         }
     }
 }

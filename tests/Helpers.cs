@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+namespace Tests
+{
+    static class Helpers
+    {
+        public static string NewDir(string prefix)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), prefix + "_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
+
+        /// <summary>Runs action while every modal dialog that opens is answered with result; returns the dialogs' texts.</summary>
+        public static List<string> Answering(DialogResult result, Action action)
+        {
+            List<string> seen = new List<string>();
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in System.Linq.Enumerable.ToList(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                    if (f.Modal)
+                    {
+                        seen.Add(f.Text + ": " + TextOf(f));
+                        f.DialogResult = result;
+                    }
+            };
+            t.Start();
+            try { action(); }
+            finally { t.Stop(); t.Dispose(); }
+            return seen;
+        }
+
+        static string TextOf(Control c)
+        {
+            string s = c is Form ? "" : c.Text + " ";
+            foreach (Control x in c.Controls) s += TextOf(x);
+            return s;
+        }
+    }
+
+    /// <summary>The Ark replacement of stubs/, started in this process on a free loopback port with its own store.</summary>
+    public sealed class ArkFixture : IDisposable
+    {
+        public readonly string Store = Helpers.NewDir("arkstore");
+        public readonly string Url;
+        readonly Stubs.SoapServer server;
+
+        public ArkFixture()
+        {
+            int port = Helpers.FreePort();
+            Url = "http://127.0.0.1:" + port;
+            server = Stubs.ArkServer.Start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ark-data.txt"), Store);
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+    }
+}
