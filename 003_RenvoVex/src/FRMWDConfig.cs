@@ -124,7 +124,7 @@ namespace RenvoVex
 
                 Tls10 = false;
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12;
-                if (!csUtility.TestSecurityProtocolWebdesk())
+                if (!csUtility.TestSecurityProtocolElretra())
                     throw new Exception("");
 
                 LogFileProtocol.WriteMessage("SecurityProtocol Tls1.2", "Info");
@@ -136,7 +136,7 @@ namespace RenvoVex
                 Tls10 = true;
                 LogFileProtocol.WriteMessage("SecurityProtocol Tls1.0", "Info");
                
-                if (!csUtility.TestSecurityProtocolWebdesk())
+                if (!csUtility.TestSecurityProtocolElretra())
                     Tls10 = null;
             }
             finally
