@@ -53,23 +53,33 @@ namespace Tests
         }
     }
 
-    /// <summary>The Ark replacement of stubs/, started in this process on a free loopback port with its own store.</summary>
-    public sealed class ArkFixture : IDisposable
+    /// <summary>A replacement of stubs/, started in this process on a free loopback port with its own store.</summary>
+    public abstract class StubFixture : IDisposable
     {
-        public readonly string Store = Helpers.NewDir("arkstore");
+        public readonly string Store = Helpers.NewDir("store");
         public readonly string Url;
         readonly Stubs.SoapServer server;
 
-        public ArkFixture()
+        protected StubFixture(Func<int, string, string, Stubs.SoapServer> start, string dataFile)
         {
             int port = Helpers.FreePort();
             Url = "http://127.0.0.1:" + port;
-            server = Stubs.ArkServer.Start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ark-data.txt"), Store);
+            server = start(port, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dataFile), Store);
         }
 
         public void Dispose()
         {
             server.Stop();
         }
+    }
+
+    public sealed class ArkFixture : StubFixture
+    {
+        public ArkFixture() : base(Stubs.ArkServer.Start, "ark-data.txt") { }
+    }
+
+    public sealed class WebDeskFixture : StubFixture
+    {
+        public WebDeskFixture() : base(Stubs.WebDeskServer.Start, "webdesk-data.txt") { }
     }
 }

@@ -225,12 +225,12 @@ namespace RenvoVex
                 NDocInviati = 0;
                 NDocNonInviati = 0;
 
-                // ".ind" index files take precedence; ".txt" files are used only when the folder
-                // holds no ".ind" file at all.
-                array = Directory.GetFiles(sPathDestTemp, "*.ind");
+                // ".IND" index files take precedence; ".TXT" files are used only when the folder
+                // holds no ".IND" file at all.
+                array = Directory.GetFiles(sPathDestTemp, "*.IND");
                 if (array.Length == 0)
                 {
-                    array = Directory.GetFiles(sPathDestTemp, "*.txt");
+                    array = Directory.GetFiles(sPathDestTemp, "*.TXT");
                 }
 
                 // With no files Maximum is 0 and Minimum 1; each PerformStep beyond Maximum is
@@ -421,7 +421,7 @@ namespace RenvoVex
 
         internal int GoAsync(string sPathDestTemp, csUtility.OrigineEnum cs)
         {
-            return 0;
+            return GoSync(sPathDestTemp, false, cs);
         }
 
         private string SendFile(string Filename)
