@@ -22,9 +22,9 @@ namespace Tests
             return dir;
         }
 
-        string Published(string cf)
+        string Published(string cf, string name = "doc1.pdf")
         {
-            string[] f = Directory.GetFiles(Path.Combine(wd.Store, "STUDIO1", cf), "*_*");
+            string[] f = Directory.GetFiles(Path.Combine(wd.Store, "STUDIO1", cf), "*_" + name);
             Assert.Single(f);
             return f[0];
         }
@@ -39,6 +39,132 @@ namespace Tests
             Assert.Equal(3000, new FileInfo(Published("11111111111")).Length);
             Assert.Contains("Numero documenti pubblicati: 1  Numero documenti non pubblicati : 0", File.ReadAllText(log));
             Assert.Equal(Path.Combine(dir, "doc1.pdf"), File.ReadAllText(Path.Combine(dir, "ResInvio.txt")).Trim());
+        }
+    
+        [Fact]
+        public void CsGiotto_PublishesToTheCustomerFoundByTaxCode()
+        {
+            string dir = DataFolder(Company, "giotto1");
+            int ret = new CsGiotto("mario", "segreta", wd.Url, true, "STUDIO1", dir, true, "", false, false).Start();
+            Assert.Equal(0, ret);
+            Published("01234567890", "giotto1.pdf");
+            string clienti = File.ReadAllText(Path.Combine(wd.Store, "STUDIO1_clienti.xml"));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(clienti, ">01234567890</CodiceFiscale>"));
+            Assert.Contains(">000123</MnemonicCode>", clienti);
+        }
+
+        internal static string TuttoTelFolder(string record)
+        {
+            string dir = Helpers.NewDir("tuttotel");
+            string doc = Path.Combine(dir, "doc1");
+            Directory.CreateDirectory(doc);
+            File.WriteAllText(Path.Combine(doc, "stampa.TXT"), record + "\n");
+            File.WriteAllText(Path.Combine(doc, "pdf"), "%PDF-1.4 delega");
+            return dir;
+        }
+
+        internal const string Delega = "delun;Delega F24;1000123;;;;;;15;03;24;;2024;Alfa S.r.l.;01234567890;01234567890;;;3;;G;;;;;;;Via Roma 1;Milano;1;20100;;;;MI";
+
+        [Fact]
+        public void CsTuttoTel_TurnsTheRecordIntoAnIndexAndPublishes()
+        {
+            string dir = TuttoTelFolder(Delega);
+            int ret = new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, true, "", false, false).Start();
+            Assert.Equal(0, ret);
+            string doc = Published("01234567890", "doc1.pdf");
+            string meta = File.ReadAllText(doc.Substring(0, doc.LastIndexOf('_')) + ".xml");
+            Assert.Contains(">DELUN03</SottoModelloId>", meta);
+            Assert.Contains(">Delega F24 Marzo</Descrizione>", meta);
+            Assert.Equal(Path.Combine(dir, "doc1"), File.ReadAllText(Path.Combine(dir, "ResInvio.txt")).Trim());
+        }
+
+        [Fact]
+        public void CsTuttoTel_LogsAJobMissingFromTheTable()
+        {
+            string dir = TuttoTelFolder(Delega.Replace("delun;", "sconosciuto;"));
+            string log = Path.Combine(Helpers.NewDir("log"), "tt.log");
+            new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, false, log, false, false).Start();
+            Assert.Contains("Classificazione inesistente", File.ReadAllText(log));
+            Assert.Contains("Numero documenti pubblicati: 0", File.ReadAllText(log));
+        }
+
+        [Fact]
+        public void SpoolModeOff_PublishesWithoutDialogs()
+        {
+            string dir = DataFolder(Company.Replace("01234567890", "22222222222"));
+            Assert.Equal(0, new CsBil("mario", "segreta", wd.Url, false, "STUDIO1", dir, true, "", false, false).Start());
+            Published("22222222222");
+        }
+
+        [Fact]
+        public void RefusedCredential_CountsTheDocumentAsNotSent()
+        {
+            string dir = DataFolder(Company);
+            string log = Path.Combine(Helpers.NewDir("log"), "ko.log");
+            new CsBil("mario", "sbagliata", wd.Url, true, "STUDIO1", dir, true, log, false, false).Start();
+            string text = File.ReadAllText(log);
+            Assert.Contains("non  inviato : AUTH01 - Credenziali non valide", text);
+            Assert.Contains("Numero documenti pubblicati: 0  Numero documenti non pubblicati : 1", text);
+            Assert.Equal("", File.ReadAllText(Path.Combine(dir, "ResInvio.txt")));
+        }
+
+        [Fact]
+        public void MissingOrEmptyDataFolder()
+        {
+            Assert.Equal(1003, new CsBil("mario", "segreta", wd.Url, true, "STUDIO1", "/nonesiste/dati", true, "", false, false).Start());
+            Assert.Equal(1004, new CsGiotto("mario", "segreta", wd.Url, true, "STUDIO1", Helpers.NewDir("vuota"), true, "", false, false).Start());
+            Assert.Equal(1004, new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", Helpers.NewDir("vuota"), true, "", false, false).Start());
+        }
+
+        static string Ind(string body)
+        {
+            string f = Path.Combine(Helpers.NewDir("ind"), "x.IND");
+            File.WriteAllText(f, "0000\t99\n" + body + "0000\t00\n");
+            return f;
+        }
+
+        static RenvoVex.WebDeskServiceOther.Customer Prepare(string body, csUtility.OrigineEnum origin)
+        {
+            string type = null;
+            RenvoVex.WebDeskServiceOther.Customer c = null;
+            RenvoVex.WebDeskService.UploadRequest03 req = null;
+            Assert.Equal("", new csGestioneSpool().PrepareDocFromInd(Ind(body), ref type, ref c, ref req, origin));
+            return c;
+        }
+
+        [Fact]
+        public void PrepareDocFromInd_CompanyWithContacts()
+        {
+            RenvoVex.WebDeskServiceOther.Customer c = Prepare(Company + "1121\tMilano\n1123\tMI\n1126\t02-999\n", csUtility.OrigineEnum.Bilancio);
+            Assert.Equal(RenvoVex.WebDeskServiceOther.CustomerType.LegalPerson, c.CustomerType);
+            Assert.Equal("Alfa S.r.l.", c.Company);
+            Assert.Equal(RenvoVex.WebDeskServiceOther.AddressType.SedeLegale, c.Addresses[0].AddressType);
+            Assert.Equal(3, c.Addresses[0].EContacts.Length);
+            Assert.Equal("info@alfa.example", c.Addresses[0].EContacts[0].Value);
+            Assert.Equal("3902123456", c.Addresses[0].EContacts[1].Value);
+            Assert.Equal(RenvoVex.WebDeskServiceOther.EContactType.TeleFax, c.Addresses[0].EContacts[2].ECType);
+        }
+
+        [Fact]
+        public void PrepareDocFromInd_PersonWithoutAddress()
+        {
+            RenvoVex.WebDeskServiceOther.Customer c = Prepare("0020\tPCL\n1001\t2ROSSI\n1101\tRossi\n1102\tMario\n1003\tRSSMRA70A01F205X\n", csUtility.OrigineEnum.Bilancio);
+            Assert.Equal(RenvoVex.WebDeskServiceOther.CustomerType.PhysicalPerson, c.CustomerType);
+            Assert.Equal("Rossi", c.LastName);
+            Assert.Equal(RenvoVex.WebDeskServiceOther.AddressType.Altro, c.Addresses[0].AddressType);
+            Assert.Equal("NON DISPONIBILE", c.Addresses[0].City);
+            Assert.Empty(c.Addresses[0].EContacts);
+            Assert.Equal("ROSSI", c.MnemonicCode);
+        }
+
+        [Fact]
+        public void PrepareDocFromInd_MnemonicCodeRulesPerOrigin()
+        {
+            Assert.Equal("001234", Prepare("1001\t1001234X\n1002\tA\n", csUtility.OrigineEnum.Giotto).MnemonicCode);
+            Assert.Equal("001234", Prepare("1001\t2001234X\n1002\tA\n", csUtility.OrigineEnum.TuttoTel).MnemonicCode);
+            Assert.Equal("12345", Prepare("1001\t12345\n1002\tA\n", csUtility.OrigineEnum.Giotto).MnemonicCode);
+            Assert.Equal("001234X", Prepare("1001\t1001234X\n1002\tA\n", csUtility.OrigineEnum.Bilancio).MnemonicCode);
+            Assert.Equal("3ABC", Prepare("1001\t3ABC\n1002\tA\n", csUtility.OrigineEnum.Storm).MnemonicCode);
         }
     }
 }

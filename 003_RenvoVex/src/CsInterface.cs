@@ -466,7 +466,7 @@ namespace RenvoVex
                 if (cnomei.Length > 1)
                 {
                     if (Path.GetExtension(cnomei[1]).ToLower() != Path.GetExtension(Filename).ToLower())
-                        uploadrequest.DestinationFileName = Path.GetFileNameWithoutExtension(cnomei[1]) + "." + Path.GetExtension(Filename);
+                        uploadrequest.DestinationFileName = Path.GetFileNameWithoutExtension(cnomei[1]) + Path.GetExtension(Filename);
                     else
                         uploadrequest.DestinationFileName = Path.GetFileName(cnomei[1]);
 
