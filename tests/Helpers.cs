@@ -45,9 +45,17 @@ namespace Tests
             return seen;
         }
 
+        /// <summary>A control of a form by its field name (the forms keep them private).</summary>
+        public static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance).GetValue(form);
+        }
+
+        /// <summary>The texts a dialog shows: its controls', or the message of Mono's message box form.</summary>
         static string TextOf(Control c)
         {
-            string s = c is Form ? "" : c.Text + " ";
+            System.Reflection.FieldInfo msg = c.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            string s = c is Form ? (msg != null ? msg.GetValue(c) + " " : "") : c.Text + " ";
             foreach (Control x in c.Controls) s += TextOf(x);
             return s;
         }

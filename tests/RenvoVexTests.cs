@@ -166,5 +166,33 @@ namespace Tests
             Assert.Equal("001234X", Prepare("1001\t1001234X\n1002\tA\n", csUtility.OrigineEnum.Bilancio).MnemonicCode);
             Assert.Equal("3ABC", Prepare("1001\t3ABC\n1002\tA\n", csUtility.OrigineEnum.Storm).MnemonicCode);
         }
+    
+        [Fact]
+        public void FRMWDConfig_SavesAndLoadsLoginPasswordAndStudio()
+        {
+            string xml = Path.Combine(csUtility.WorkDir, "RenvoVex.xml");
+            if (File.Exists(xml)) File.Delete(xml);
+            System.Collections.Generic.List<string> shown = Helpers.Answering(System.Windows.Forms.DialogResult.OK, () =>
+            {
+                FRMWDConfig f = new FRMWDConfig();
+                f.Show();
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "textBoxLogin").Text = "mario";
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "textBoxPassword").Text = "segreta";
+                Helpers.Field<System.Windows.Forms.Button>(f, "salva").PerformClick();
+                Assert.True(f.Visible);
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "textBoxStudio").Text = "STUDIO1";
+                Helpers.Field<System.Windows.Forms.Button>(f, "salva").PerformClick();
+                Assert.False(f.Visible);
+            });
+            Assert.Contains(shown, m => m.Contains("devono essere valorizzati"));
+            Assert.DoesNotContain("segreta", File.ReadAllText(xml));
+
+            FRMWDConfig g = new FRMWDConfig();
+            Helpers.Answering(System.Windows.Forms.DialogResult.OK, g.Show);
+            Assert.Equal("mario", Helpers.Field<System.Windows.Forms.TextBox>(g, "textBoxLogin").Text);
+            Assert.Equal("segreta", Helpers.Field<System.Windows.Forms.TextBox>(g, "textBoxPassword").Text);
+            Assert.Equal("STUDIO1", Helpers.Field<System.Windows.Forms.TextBox>(g, "textBoxStudio").Text);
+            g.Close();
+        }
     }
 }
