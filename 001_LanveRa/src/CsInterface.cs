@@ -3,6 +3,11 @@ using System.IO;
 using System.Collections;
 using System.Windows.Forms;
 using System.Threading;
+using ArkService = RalraRa.ArkService;
+using ArkManagement = RalraRa.ArkManagement;
+using ArkInternalService = RalraRa.ArkInternalService;
+using csUtility = RenvoVex.csUtility;
+using csGestioneSpool = RenvoVex.csGestioneSpool;
 
 namespace LanveRa
 {
@@ -931,8 +936,8 @@ namespace LanveRa
             }
 
             
-            ms_ArkService = new LanveRa.ArkService.ArkService();
-                ms_ArkManagement = new LanveRa.ArkManagement.ArkManagement();
+            ms_ArkService = new RalraRa.ArkService.ArkService();
+                ms_ArkManagement = new RalraRa.ArkManagement.ArkManagement();
                 if (this.UrlWebService.ToLower().StartsWith("https://") == false && UrlWebService.ToLower().StartsWith("http://") == false)
                     this.UrlWebService = "http://" + UrlWebService;
                 ms_ArkService.Url = this.UrlWebService + "/webservice/ArkService.asmx";
@@ -941,7 +946,7 @@ namespace LanveRa
                 ms_ArkManagement.Timeout = 30 * 60 * 1000;
 
 
-            ms_ArkInternalService = new LanveRa.ArkInternalService.ArkInternalService();
+            ms_ArkInternalService = new RalraRa.ArkInternalService.ArkInternalService();
             ms_ArkInternalService.Timeout = 30 * 60 * 1000;
             this.ms_ArkInternalService.Url = this.UrlWebService + "/webservice/ArkInternalService.asmx";
 
@@ -976,11 +981,11 @@ namespace LanveRa
                 ms_ArkService.Dispose();
                 this.ms_ArkInternalService.Dispose();
                 this.UrlWebService = sUrlNew;
-                this.ms_ArkService = new LanveRa.ArkService.ArkService();
+                this.ms_ArkService = new RalraRa.ArkService.ArkService();
 
                 
-                this.ms_ArkManagement = new LanveRa.ArkManagement.ArkManagement();
-                this.ms_ArkInternalService = new LanveRa.ArkInternalService.ArkInternalService();
+                this.ms_ArkManagement = new RalraRa.ArkManagement.ArkManagement();
+                this.ms_ArkInternalService = new RalraRa.ArkInternalService.ArkInternalService();
 
                 this.ms_ArkService.Url = this.UrlWebService + "/webservice/ArkService.asmx";
                 this.ms_ArkManagement.Url = this.UrlWebService + "/webservice/ArkManagement.asmx";

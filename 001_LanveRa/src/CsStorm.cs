@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Collections;
 using System.Windows.Forms;
+using csUtility = RenvoVex.csUtility;
 
 namespace LanveRa
 {
@@ -13,6 +14,10 @@ namespace LanveRa
 	{
         private bool _bProgress = true;
         private bool _selInteractive = true;
+        /// <summary>
+        /// Origin of the documents for the send; CsBil and CsGiotto collect the same way under their own.
+        /// </summary>
+        protected csUtility.OrigineEnum Origine = csUtility.OrigineEnum.Storm;
 
         public CsStorm()
         {
@@ -131,6 +136,7 @@ namespace LanveRa
                             string pdfName = myPdf.GetValue(0).ToString().ToLower();
                             string baseName = Path.GetFileName(myFileAppo.ToLower());
                             File.Copy(myList[i].ToString(),myPathAppo + "\\" + n.ToString("00000000") + Path.GetExtension(myList[i].ToString()));
+                            AdeguaIndice(myPathAppo + "\\" + n.ToString("00000000") + Path.GetExtension(myList[i].ToString()));
                             // The document keeps whatever follows the base name in its name, so
                             // "ab_1.pdf" for index "ab" becomes "00000001_1.pdf".
                             File.Copy(pdfName,myPathAppo + "\\" + n.ToString("00000000") + pdfName.Substring(pdfName.LastIndexOf(baseName) + baseName.Length));
@@ -206,9 +212,9 @@ namespace LanveRa
 
 				// trasmetto file in memoria pdf
                 if (SyncTrasmit) 
-                    ret = GoSync(myPathAppo, this._selInteractive, csUtility.OrigineEnum.Storm);
+                    ret = GoSync(myPathAppo, this._selInteractive, Origine);
                 else
-                    ret = GoAsync(myPathAppo, csUtility.OrigineEnum.Storm);
+                    ret = GoAsync(myPathAppo, Origine);
 
 			}
 			catch(Exception ex)
@@ -223,6 +229,13 @@ namespace LanveRa
 			{
 			}
 			return ret;
+		}
+
+		/// <summary>
+		/// Called on each index file copied into the work folder.
+		/// </summary>
+		protected virtual void AdeguaIndice(string fileInd)
+		{
 		}
 	}
 }

@@ -4,10 +4,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
+using csUtility = RenvoVex.csUtility;
 
 
 
-using BRINEVO.Environment.Common.Logging;
 
 namespace LanveRa
 {
@@ -91,7 +91,7 @@ namespace LanveRa
 
                 // The folder name comes from the current time down to the second, so two runs
                 // within the same second resolve to the same path.
-                string _pathOut = Path.Combine(Path.GetTempPath(), Utility.csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
+                string _pathOut = Path.Combine(Path.GetTempPath(), csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
                 if (Directory.Exists(_pathOut))
                 {
                     // Directory.Delete without the recursive flag removes only an empty folder. A
@@ -192,7 +192,7 @@ namespace LanveRa
                 DataTable dtaclass = new DataTable();
                 try
                 {
-                    dtaclass.ReadXml(Path.Combine(Utility.csUtility.WorkDir, "classTuttoTel.xml"));
+                    dtaclass.ReadXml(Path.Combine(csUtility.WorkDir, "classTuttoTel.xml"));
                 }
                 catch (Exception)
                 {
@@ -201,7 +201,7 @@ namespace LanveRa
                     if (this._selInteractive)
                     {
                         frmwait.Close();
-                        throw new Exception("Errata creazione del file di classificazione dei sottomodelli " + Path.Combine(Utility.csUtility.WorkDir, "classTuttoTel.xml") + "\r\nSi prega contattare l'assistenza.");
+                        throw new Exception("Errata creazione del file di classificazione dei sottomodelli " + Path.Combine(csUtility.WorkDir, "classTuttoTel.xml") + "\r\nSi prega contattare l'assistenza.");
                     }
 
                 }
@@ -322,9 +322,9 @@ namespace LanveRa
                 // Archiving runs only after every document has been written, and its return code
                 // becomes the return value of Start.
                 if (SyncTrasmit)
-                    retval = this.GoSync(_pathOut, _selInteractive, true, Utility.csUtility.OrigineEnum.TuttoTel);
+                    retval = this.GoSync(_pathOut, _selInteractive, true, csUtility.OrigineEnum.TuttoTel);
                 else
-                    retval = this.GoAsync(_pathOut, Utility.csUtility.OrigineEnum.TuttoTel);
+                    retval = this.GoAsync(_pathOut, csUtility.OrigineEnum.TuttoTel);
 
             }
             catch (System.Exception ex)

@@ -8,6 +8,9 @@ using System.Text;
 using Microsoft.Win32;
 using System.Diagnostics;
 using System.IO;
+using ArkService = RalraRa.ArkService;
+using ArkManagement = RalraRa.ArkManagement;
+using csUtility = RenvoVex.csUtility;
 
 namespace LanveRa
 {
@@ -118,17 +121,17 @@ namespace LanveRa
 		#region variabili locali 
 
 		private csUtility.OrigineEnum _appOrigine=csUtility.OrigineEnum.NoDef;
-		private LanveRa.ArkService.ArkService ms_ArkService = null;
-		private LanveRa.ArkManagement.ArkManagement ms_ArkManagement = null;
+		private RalraRa.ArkService.ArkService ms_ArkService = null;
+		private RalraRa.ArkManagement.ArkManagement ms_ArkManagement = null;
 		private string urlWebServices=string.Empty;
 		private string _user=string.Empty;
 		private string _password=string.Empty;
 		private string _server=string.Empty;
-		private LanveRa.ArkService.TicketWS tws = null;
+		private RalraRa.ArkService.TicketWS tws = null;
 		
-		private LanveRa.ArkManagement.OperatoreWS opws=null;
-		private LanveRa.ArkManagement.OperatoreWS [] lropws=null;
-		private System.Collections.Generic.List<LanveRa.ArkManagement.OperatoreWS> lopws=new System.Collections.Generic.List<LanveRa.ArkManagement.OperatoreWS>();
+		private RalraRa.ArkManagement.OperatoreWS opws=null;
+		private RalraRa.ArkManagement.OperatoreWS [] lropws=null;
+		private System.Collections.Generic.List<RalraRa.ArkManagement.OperatoreWS> lopws=new System.Collections.Generic.List<RalraRa.ArkManagement.OperatoreWS>();
 
 		private bool _mbEmptyLog = true;
         private string _msFileNameLog = string.Empty;
@@ -454,8 +457,8 @@ namespace LanveRa
 				if (retval && _password != string.Empty && _server != string.Empty && _user != string.Empty)
 				{
 				
-					ms_ArkService = new LanveRa.ArkService.ArkService();
-					ms_ArkManagement = new LanveRa.ArkManagement.ArkManagement();
+					ms_ArkService = new RalraRa.ArkService.ArkService();
+					ms_ArkManagement = new RalraRa.ArkManagement.ArkManagement();
 					urlWebServices= _server;
 					if (!urlWebServices.ToLower().StartsWith("https://") && !urlWebServices.ToLower().StartsWith("http://"))
 								urlWebServices ="http://" + _server;
@@ -519,7 +522,7 @@ namespace LanveRa
 					this.Cursor = Cursors.WaitCursor;
 					tws = ms_ArkService.GetAuthenticationTicket(_user, _password, "IT");
 					this.Cursor = Cursors.Default  ; 
-					if (tws.Esito==LanveRa.ArkService.TipoEsito.KO)
+					if (tws.Esito==RalraRa.ArkService.TipoEsito.KO)
 					{
 						if (tws.CodiceErrore == COD_ERRORE_NOAUT)
 						{
@@ -531,10 +534,10 @@ namespace LanveRa
 					}
 					else
 					{
-						lopws=new System.Collections.Generic.List<LanveRa.ArkManagement.OperatoreWS>();
+						lopws=new System.Collections.Generic.List<RalraRa.ArkManagement.OperatoreWS>();
 
 						lropws = ms_ArkManagement.ReadInfoOperatoreByProf(tws.idTicket, _user, 6);
-						if  (lropws[0].Esito != LanveRa.ArkManagement.TipoEsito.KO)
+						if  (lropws[0].Esito != RalraRa.ArkManagement.TipoEsito.KO)
 							foreach (ArkManagement.OperatoreWS op in lropws)
 							{
 								lopws.Add(op);
@@ -544,7 +547,7 @@ namespace LanveRa
 						bool found=false;
 						
 						lropws = ms_ArkManagement.ReadInfoOperatoreByProf(tws.idTicket, _user, 5);
-						if  (lropws[0].Esito != LanveRa.ArkManagement.TipoEsito.KO)
+						if  (lropws[0].Esito != RalraRa.ArkManagement.TipoEsito.KO)
 							foreach (ArkManagement.OperatoreWS op in lropws)
 							{
 								found=false;
@@ -565,7 +568,7 @@ namespace LanveRa
 							if (rbArkManager.Checked)
 							{
 								opws=ms_ArkManagement.ReadOperatore(tws.idTicket,_user);
-								if (opws.Esito==LanveRa.ArkManagement.TipoEsito.KO)
+								if (opws.Esito==RalraRa.ArkManagement.TipoEsito.KO)
 									MessageBox.Show(opws.DescrizioneErrore, "Attenzione", MessageBoxButtons.OK,MessageBoxIcon.Asterisk );
 								else
 									MessageBox.Show("Solo gli operatori Manager e SuperUser possono eseguire la funzione", "Attenzione", MessageBoxButtons.OK,MessageBoxIcon.Asterisk );
@@ -645,7 +648,7 @@ namespace LanveRa
 			cmbstudi.DataSource=null;
 			DataTable tstud=new DataTable();
 			DataTable tsed=new DataTable();
-			LanveRa.ArkManagement.StudioWS studiows = new ArkManagement.StudioWS();
+			RalraRa.ArkManagement.StudioWS studiows = new ArkManagement.StudioWS();
 
 			tstud.Columns.Add("denstudio",Type.GetType("System.String"));
 			tstud.Columns.Add("codstudio",Type.GetType("System.String"));
@@ -656,7 +659,7 @@ namespace LanveRa
 			bool found2=false;
 
 
-			foreach (LanveRa.ArkManagement.OperatoreWS op in lopws)
+			foreach (RalraRa.ArkManagement.OperatoreWS op in lopws)
 			{
 				studiows = ms_ArkManagement.ReadStudio(tws.idTicket, op.Operatore.IDStudio);
 				found=false;
@@ -683,9 +686,9 @@ namespace LanveRa
 				{
 					if (!found)
 					{
-						LanveRa.ArkService.DataResultWS dws = new ArkService.DataResultWS();
+						RalraRa.ArkService.DataResultWS dws = new ArkService.DataResultWS();
 						dws=ms_ArkService.ElencoSediStudio(tws.idTicket,op.Operatore.IDStudio);
-						if (dws.Esito==LanveRa.ArkService.TipoEsito.OK)
+						if (dws.Esito==RalraRa.ArkService.TipoEsito.OK)
 						{
 							if (dws.DataSet.Tables.Count>0)
 							{
@@ -703,8 +706,8 @@ namespace LanveRa
 				}
 				else
 				{
-					LanveRa.ArkManagement.SedeWS sedews= ms_ArkManagement.ReadSede(tws.idTicket,op.Operatore.IDStudio,op.Operatore.IDSede);
-					if (sedews.Esito==LanveRa.ArkManagement.TipoEsito.OK)
+					RalraRa.ArkManagement.SedeWS sedews= ms_ArkManagement.ReadSede(tws.idTicket,op.Operatore.IDStudio,op.Operatore.IDSede);
+					if (sedews.Esito==RalraRa.ArkManagement.TipoEsito.OK)
 					{
 						found2=false;
 						for (int c3=0;c3<tsed.Rows.Count;c3++)
@@ -1096,8 +1099,8 @@ namespace LanveRa
 			bool retval=true;
 			try
 			{
-				ms_ArkService = new LanveRa.ArkService.ArkService();
-				ms_ArkManagement = new LanveRa.ArkManagement.ArkManagement();
+				ms_ArkService = new RalraRa.ArkService.ArkService();
+				ms_ArkManagement = new RalraRa.ArkManagement.ArkManagement();
 				urlWebServices= _server;
 				if (!urlWebServices.ToLower().StartsWith("https://") && !urlWebServices.ToLower().StartsWith("http://"))
 					urlWebServices ="http://" + _server;

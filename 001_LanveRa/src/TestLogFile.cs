@@ -1,5 +1,4 @@
 using System.IO;
-using BRINEVO.Environment.Common.Logging;
 
 namespace LanveRa
 {

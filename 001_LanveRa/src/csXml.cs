@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Data.OleDb;
-using CassaLib;
+using csUtility = RenvoVex.csUtility;
 
 
 namespace LanveRa

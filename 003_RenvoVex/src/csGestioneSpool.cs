@@ -12,7 +12,7 @@ namespace RenvoVex
     /// Reads the header of an index file, one "code&lt;TAB&gt;value" pair per line, and maps the
     /// fields onto the customer and upload request sent to the web archive.
     /// </summary>
-    public class csGestioneSpool
+    public partial class csGestioneSpool
     {
         #region Campi del file
         protected const string TAB = "\t";
@@ -579,6 +579,9 @@ namespace RenvoVex
                     break;
                 case COD_Fax:
                     _Fax = _Dato;
+                    break;
+                default:
+                    if (_Codice.StartsWith("12")) _Intermediario[_Codice] = _Dato;
                     break;
             }
         }
