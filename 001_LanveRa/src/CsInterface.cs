@@ -21,8 +21,8 @@ namespace LanveRa
 
         #region COSTANTI DI PACKAGE
 
-        private const string C_SUFIND = "ind";
-        private const string C_SUFTXT = "txt";
+        private const string C_SUFIND = "IND";
+        private const string C_SUFTXT = "TXT";
         private const string C_S2SPCK = "s2s";
         private const string C_FCPPCK = "fcp";
         private const int C_BLOCKSIZE = 2097152;
@@ -273,10 +273,10 @@ namespace LanveRa
                 // ripresa conservazioni effettuate non finite
                 #region Conservazione
                 #region RiprendereConservazione
-                if (File.Exists(Path.Combine(sPathDestTemp, "as_storico.sto")) == true)
+                if (File.Exists(Path.Combine(sPathDestTemp, "AS_STORICO.STO")) == true)
 	            { 
 				    int ircnt=0;	
-				    using (StreamReader sr = new StreamReader(Path.Combine(sPathDestTemp, "as_storico.sto")))
+				    using (StreamReader sr = new StreamReader(Path.Combine(sPathDestTemp, "AS_STORICO.STO")))
 							{
 								
 				                while (sr.ReadLine() != null)
@@ -284,7 +284,7 @@ namespace LanveRa
 				                    ircnt = ircnt + 1;
 				                }
 				            }
-					using (StreamReader sr = new StreamReader(Path.Combine(sPathDestTemp, "as_storico.sto")))
+					using (StreamReader sr = new StreamReader(Path.Combine(sPathDestTemp, "AS_STORICO.STO")))
 							{
 								arreint.Clear();
 								GetWebServices();
