@@ -45,6 +45,23 @@ namespace Tests
             return seen;
         }
 
+        /// <summary>The files of a cpio archive in the "newc" format.</summary>
+        public static Dictionary<string, byte[]> ReadCpio(Stream s)
+        {
+            Dictionary<string, byte[]> files = new Dictionary<string, byte[]>();
+            BinaryReader r = new BinaryReader(s);
+            while (true)
+            {
+                string h = System.Text.Encoding.ASCII.GetString(r.ReadBytes(110));
+                int size = Convert.ToInt32(h.Substring(54, 8), 16), namesize = Convert.ToInt32(h.Substring(94, 8), 16);
+                string name = System.Text.Encoding.UTF8.GetString(r.ReadBytes(namesize)).TrimEnd('\0');
+                r.ReadBytes((4 - (110 + namesize) % 4) % 4);
+                if (name == "TRAILER!!!") return files;
+                files[name] = r.ReadBytes(size);
+                r.ReadBytes((4 - size % 4) % 4);
+            }
+        }
+
         /// <summary>A control of a form by its field name (the forms keep them private).</summary>
         public static T Field<T>(object form, string name)
         {
