@@ -179,5 +179,33 @@ namespace Tests
             Assert.Equal("Alfa S.r.l.", d.AltroSoggetto.Denominazione);
             Assert.Equal("01234567890", d.AltroSoggetto.CodiceFiscale);
         }
+    
+        [Fact]
+        public void FrmTransfer_LogsInAndSendsAsTheFormDoes_AndKeepsItsSettings()
+        {
+            string xml = Path.Combine(RenvoVex.csUtility.WorkDir, "LanveRa.xml");
+            if (File.Exists(xml)) File.Delete(xml);
+            string dir = RenvoVexTests.DataFolder(RenvoVexTests.Company, "form1");
+            FrmTransfer f = new FrmTransfer { AppOrigine = RenvoVex.csUtility.OrigineEnum.Storm };
+            Helpers.Answering(System.Windows.Forms.DialogResult.OK, () =>
+            {
+                f.Show();
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "txtARKServer").Text = ark.Url;
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "txtUser").Text = "mario";
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "txtPassword").Text = "segreta";
+                Assert.True((bool)f.GetType().GetMethod("TestDataIn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null));
+                Assert.Equal("SEDE1", Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbsedi").SelectedValue);
+                Helpers.Field<System.Windows.Forms.TextBox>(f, "txtfolderIn").Text = dir;
+                Helpers.Field<System.Windows.Forms.Button>(f, "btnOk").PerformClick();
+            });
+            Assert.Equal(Path.Combine(dir, "form1.pdf"), File.ReadAllText(Path.Combine(dir, "ResInvio.txt")).Trim());
+            Assert.True(Stored("STUDIO1", "SEDE1", "00000001.pdf").Storicizzato);
+
+            FrmTransfer g = new FrmTransfer { AppOrigine = RenvoVex.csUtility.OrigineEnum.Storm };
+            Helpers.Answering(System.Windows.Forms.DialogResult.OK, g.Show);
+            Assert.Equal("segreta", Helpers.Field<System.Windows.Forms.TextBox>(g, "txtPassword").Text);
+            Assert.Equal(dir, Helpers.Field<System.Windows.Forms.TextBox>(g, "txtfolderIn").Text);
+            g.Close();
+        }
     }
 }

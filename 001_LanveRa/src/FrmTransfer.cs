@@ -874,7 +874,7 @@ namespace LanveRa
 			txtARKServer.Text=xCfg.Get("Server");
 			txtUser.Text= xCfg.Get("User");
 			txtPassword.Text=xCfg.Get("Password");
-			if (xCfg.Get("EncryptedPWD").ToUpper()=="TRUE")
+			if (xCfg.Get("EncryptedPWD")?.ToUpper()=="TRUE")
 			{
 				txtPassword.Text=csUtility.Decode(txtPassword.Text);
 			}
@@ -1054,6 +1054,7 @@ namespace LanveRa
 			xCfg.Set("Server",_server);
 			xCfg.Set("User",_user);
 			xCfg.Set("Password",csUtility.Encode(_password));
+			xCfg.SetEncryptedPwd();
 			xCfg.Set("WorkingPath",txtfolderIn.Text); 
 			xCfg.Set("CodStudio","");
 			xCfg.Set("CodSede","");

@@ -100,6 +100,16 @@ namespace LanveRa
         }
 
         /// <summary>
+        /// Marks the password of the current section as encoded, adding EncryptedPWD when missing.
+        /// </summary>
+        public void SetEncryptedPwd()
+        {
+            if (Get("EncryptedPWD") == null)
+                SelectSingleNode("//" + ConvertToString(csp)).AppendChild(CreateElement("EncryptedPWD"));
+            Set("EncryptedPWD", "True");
+        }
+
+        /// <summary>
         /// Returns the text of the first match inside the current section, or null when there is
         /// none.
         /// </summary>
