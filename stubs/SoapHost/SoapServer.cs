@@ -31,6 +31,19 @@ namespace Stubs
             listener.Prefixes.Add(prefix.EndsWith("/") ? prefix : prefix + "/");
         }
 
+        /// <summary>The console program of a replacement: &lt;port&gt; &lt;data file&gt; &lt;store folder&gt;, then serves until stopped.</summary>
+        public static void Run(string[] args, string what, Func<int, string, string, SoapServer> start)
+        {
+            if (args.Length < 3)
+            {
+                Console.Error.WriteLine("<port> <data file> <store folder>");
+                Environment.Exit(2);
+            }
+            start(int.Parse(args[0]), args[1], args[2]);
+            Console.WriteLine(what + " on http://127.0.0.1:" + args[0] + "/ (Ctrl+C to stop)");
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+        }
+
         public void Start()
         {
             listener.Start();

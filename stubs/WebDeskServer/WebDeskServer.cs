@@ -222,14 +222,7 @@ namespace Stubs
 
         static void Main(string[] args)
         {
-            if (args.Length < 3)
-            {
-                Console.Error.WriteLine("WebDeskServer.exe <port> <data file> <store folder>");
-                Environment.Exit(2);
-            }
-            Start(int.Parse(args[0]), args[1], args[2]);
-            Console.WriteLine("WebDesk services on http://127.0.0.1:" + args[0] + "/ (Ctrl+C to stop)");
-            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            SoapServer.Run(args, "WebDesk services", Start);
         }
     }
 }
