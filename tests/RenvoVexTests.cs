@@ -79,6 +79,23 @@ namespace Tests
         }
 
         [Fact]
+        public void CsTuttoTel_QuarterDefaultsTo99_AndALocalPaymentSplitsThePersonName()
+        {
+            string dir = TuttoTelFolder(Delega.Replace("delun;Delega F24;", "ivatrim;IVA;").Replace("01234567890;01234567890", "33333333333;33333333333"));
+            string doc2 = Path.Combine(dir, "doc2");
+            Directory.CreateDirectory(doc2);
+            File.WriteAllText(Path.Combine(doc2, "pag.TXT"), "pagloc;Tributi locali;2000999;;;;;;01;06;24;;2024;ROSSI MARIO;RSSMRA70A01F205X;;;;;;F;;;;;;;;;;;;;;\n");
+            File.WriteAllText(Path.Combine(doc2, "pdf"), "%PDF-1.4 pagamento");
+            Assert.Equal(0, new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, true, "", false, false).Start());
+            string iva = Published("33333333333", "doc1.pdf");
+            Assert.Contains(">IVATRIM99</SottoModelloId>", File.ReadAllText(iva.Substring(0, iva.LastIndexOf('_')) + ".xml"));
+            Published("RSSMRA70A01F205X", "doc2.pdf");
+            string clienti = File.ReadAllText(Path.Combine(wd.Store, "STUDIO1_clienti.xml"));
+            Assert.Contains(">ROSSI</LastName>", clienti);
+            Assert.Contains(">MARIO</FirstName>", clienti);
+        }
+
+        [Fact]
         public void CsTuttoTel_LogsAJobMissingFromTheTable()
         {
             string dir = TuttoTelFolder(Delega.Replace("delun;", "sconosciuto;"));
