@@ -135,8 +135,9 @@ namespace LanveRa
 							n ++;
                             string pdfName = myPdf.GetValue(0).ToString().ToLower();
                             string baseName = Path.GetFileName(myFileAppo.ToLower());
-                            File.Copy(myList[i].ToString(),myPathAppo + "\\" + n.ToString("00000000") + Path.GetExtension(myList[i].ToString()));
-                            AdeguaIndice(myPathAppo + "\\" + n.ToString("00000000") + Path.GetExtension(myList[i].ToString()));
+                            string indCopy = myPathAppo + "\\" + n.ToString("00000000") + Path.GetExtension(myList[i].ToString());
+                            File.Copy(myList[i].ToString(),indCopy);
+                            AdeguaIndice(indCopy);
                             // The document keeps whatever follows the base name in its name, so
                             // "ab_1.pdf" for index "ab" becomes "00000001_1.pdf".
                             File.Copy(pdfName,myPathAppo + "\\" + n.ToString("00000000") + pdfName.Substring(pdfName.LastIndexOf(baseName) + baseName.Length));

@@ -305,19 +305,18 @@ namespace Stubs
 
         string Dir { get { return Path.Combine(st.Folder, "conservazioni"); } }
 
-        int Check(string ticket)
+        void Check(string ticket)
         {
             if (st.User(ticket) == null) throw new UnauthorizedAccessException("Ticket non valido");
-            return 0;
         }
 
-        int Add(object record, string prefix)
+        int Add(object record, string prefix, Action<int> setId)
         {
             lock (st)
             {
                 Directory.CreateDirectory(Dir);
                 int id = Directory.GetFiles(Dir, prefix + "_*.xml").Length + 1;
-                record.GetType().GetProperty(prefix == "tipologia" ? "IDTipolConf" : "IDASSostitutivo").SetValue(record, id);
+                setId(id);
                 ArkStore.Save(record, Path.Combine(Dir, prefix + "_" + id + ".xml"));
                 return id;
             }
@@ -338,13 +337,13 @@ namespace Stubs
         public int CreateAsTipologia(AI.AS_TipolConfWS tipologia, string ticket)
         {
             Check(ticket);
-            return Add(tipologia, "tipologia");
+            return Add(tipologia, "tipologia", id => tipologia.IDTipolConf = id);
         }
 
         public int CreateAsSostitutivo(AI.AS_SostitutivoWS sostitutivo, string ticket)
         {
             Check(ticket);
-            return Add(sostitutivo, "sostitutivo");
+            return Add(sostitutivo, "sostitutivo", id => sostitutivo.IDASSostitutivo = id);
         }
 
         public void EseguiReindexDB(string ticket)
