@@ -96,11 +96,20 @@ namespace Tests
         }
 
         [Fact]
+        public void CsTuttoTel_PadsASingleDigitMonthAndDate_AndSkipsABlankLine()
+        {
+            string dir = TuttoTelFolder(Delega.Replace("delun;Delega F24;", "uni;Modello UNI;").Replace(";15;03;24;", ";5;3;4;").Replace("01234567890;01234567890", "66666666666;66666666666") + "\n");
+            Assert.Equal(0, new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, true, "", false, false).Start());
+            string doc = Published("66666666666", "doc1.pdf");
+            Assert.Contains(">UNI03</SottoModelloId>", File.ReadAllText(doc.Substring(0, doc.LastIndexOf('_')) + ".xml"));
+        }
+
+        [Fact]
         public void CsTuttoTel_LogsAJobMissingFromTheTable()
         {
             string dir = TuttoTelFolder(Delega.Replace("delun;", "sconosciuto;"));
             string log = Path.Combine(Helpers.NewDir("log"), "tt.log");
-            new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, false, log, false, false).Start();
+            new CsTuttoTel("mario", "segreta", wd.Url, true, "STUDIO1", dir, true, log, false, false).Start();
             Assert.Contains("Classificazione inesistente", File.ReadAllText(log));
             Assert.Contains("Numero documenti pubblicati: 0", File.ReadAllText(log));
         }
@@ -123,6 +132,25 @@ namespace Tests
             Assert.Contains("non  inviato : AUTH01 - Credenziali non valide", text);
             Assert.Contains("Numero documenti pubblicati: 0  Numero documenti non pubblicati : 1", text);
             Assert.Equal("", File.ReadAllText(Path.Combine(dir, "ResInvio.txt")));
+        }
+
+        [Fact]
+        public void AServerWithoutSchemeIsCalledOverHttps()
+        {
+            string dir = DataFolder(Company.Replace("01234567890", "55555555555"));
+            string log = Path.Combine(Helpers.NewDir("log"), "https.log");
+            new CsBil("mario", "segreta", wd.Url.Substring("http://".Length), true, "STUDIO1", dir, true, log, false, false).Start();
+            Assert.Contains("STA CHIAMANDO IL SERVICE https://127.0.0.1:", File.ReadAllText(log));
+            Assert.False(Directory.Exists(Path.Combine(wd.Store, "STUDIO1", "55555555555")));
+        }
+
+        [Fact]
+        public void FailedCustomerCalls_KeepTheOwnCodeAndReportTheUpdateAsFailed()
+        {
+            csServiceWdOther ws = new csServiceWdOther { User = "mario", Password = "sbagliata", IdStudio = "STUDIO1", UrlWebService = wd.Url };
+            RenvoVex.WebDeskServiceOther.Customer c = Prepare(Company, csUtility.OrigineEnum.Bilancio);
+            Assert.Equal("000123", ws.GetMnemonicCodeCustomer(c));
+            Assert.False(ws.UpdateCustomerWD(c));
         }
 
         [Fact]
@@ -210,6 +238,29 @@ namespace Tests
             Assert.Equal("segreta", Helpers.Field<System.Windows.Forms.TextBox>(g, "textBoxPassword").Text);
             Assert.Equal("STUDIO1", Helpers.Field<System.Windows.Forms.TextBox>(g, "textBoxStudio").Text);
             g.Close();
+
+            string protocolLog = Path.Combine(csUtility.WorkDir, "RenvoVex.log");
+            File.Delete(protocolLog);
+            Directory.CreateDirectory(protocolLog);     // the TLS test's log can't be written
+            try
+            {
+                FRMWDConfig h = new FRMWDConfig();
+                Helpers.Answering(System.Windows.Forms.DialogResult.OK, h.Show);
+                Assert.Equal("STUDIO1", Helpers.Field<System.Windows.Forms.TextBox>(h, "textBoxStudio").Text);
+                h.Close();
+            }
+            finally { Directory.Delete(protocolLog); }
+        }
+
+        [Fact]
+        public void CsXml_TheNewSettingsFileHoldsEveryOrigin()
+        {
+            string xml = Path.Combine(csUtility.WorkDir, "RenvoVex.xml");
+            if (File.Exists(xml)) File.Delete(xml);
+            csXml x = new csXml { OrigineApp = csUtility.OrigineEnum.Storm };
+            x.Load();
+            x.Set("User", "mario");
+            Assert.Equal("mario", x.Get("User"));
         }
     }
 }

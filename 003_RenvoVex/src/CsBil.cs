@@ -82,11 +82,10 @@ namespace RenvoVex
                 }
 
                 // The folder name has one-second resolution, so two runs within the same second
-                // map to the same folder. Directory.Delete without recursion throws on a non-empty
-                // folder, and the catch below then returns 9999.
+                // map to the same folder; a leftover one is removed with its files.
                 tempDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
                 if (System.IO.Directory.Exists(tempDirectory))
-                    System.IO.Directory.Delete(tempDirectory);
+                    System.IO.Directory.Delete(tempDirectory, true);
                 System.IO.Directory.CreateDirectory(tempDirectory);
 
                 // Each line is "number|original index path|document path", tying every renamed

@@ -78,11 +78,11 @@ namespace RenvoVex
                     return nErr;
                 }
 
-                // The name has one-second resolution. An existing non-empty folder with that name
-                // makes the non-recursive Delete throw, so the run ends with 9999.
+                // The name has one-second resolution. An existing folder with that name is removed
+                // with its files.
                 tempDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
                 if (System.IO.Directory.Exists(tempDirectory))
-                    System.IO.Directory.Delete(tempDirectory);
+                    System.IO.Directory.Delete(tempDirectory, true);
                 System.IO.Directory.CreateDirectory(tempDirectory);
 
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(System.IO.Path.Combine(tempDirectory, "elencowork"));

@@ -123,7 +123,7 @@ namespace RenvoVex
                 PathOrigineDati = cPathOrigine;
                 UrlWebService = cServer;
                 if (!UrlWebService.ToLower().StartsWith("https://") && !UrlWebService.ToLower().StartsWith("http://"))
-                    UrlWebService = "http://" + cServer;
+                    UrlWebService = "https://" + cServer;
                 User = cUser;
                 Password = cPwd;
                 IdStudio = cStudio;
@@ -197,8 +197,9 @@ namespace RenvoVex
                 else
                 {
                     // If the old log cannot be deleted, logging falls back to Results.log in the
-                    // work folder rather than appending to the old file.
-                    if (EmptyLog)
+                    // work folder rather than appending to the old file. A log that the caller
+                    // saves (SaveLogFile) already holds this run's lines and is not emptied.
+                    if (EmptyLog && !SaveLogFile)
                     {
                         try
                         {
@@ -263,9 +264,11 @@ namespace RenvoVex
 
                     // Directory.GetFiles matches both the index file itself and its companion
                     // (same base name plus any suffix); the entry that is not the index becomes
-                    // the document to publish. With fewer than two matches the index below throws
-                    // and the whole batch ends in the general catch.
-                    if (filesCO[0].ToLower() == ((string)array.GetValue(i)).ToLower())
+                    // the document to publish. An index without a companion names the missing
+                    // document by its base name, so SendFile counts it as not sent.
+                    if (filesCO.Length < 2)
+                        sfileOrig = sfilename;
+                    else if (filesCO[0].ToLower() == ((string)array.GetValue(i)).ToLower())
                         sfileOrig = filesCO[1];
                     else
                         sfileOrig = filesCO[0];
@@ -398,13 +401,15 @@ namespace RenvoVex
             }
             catch (Exception x)
             {
-                LogFile.WriteMessage("Errore generico pubblicazione documento: " + x.Message, "ERR");
+                LogFile?.WriteMessage("Errore generico pubblicazione documento: " + x.Message, "ERR");
                 nErr = 9999;
             }
             finally
             {
                 // The temporary work folder is always deleted, even after an error, together with
-                // every file still in it.
+                // every file still in it; the logs are closed first.
+                LogFile?.Close();
+                LogResultSend?.Close();
                 if (Directory.Exists(sPathDestTemp))
                     Directory.Delete(sPathDestTemp, true);
 
@@ -451,7 +456,7 @@ namespace RenvoVex
 
                 // The whole file is read into memory; the cast to int limits this to files under 2
                 // GB.
-                using (FileStream fs = new FileStream(Filename, FileMode.Open))
+                using (FileStream fs = new FileStream(Filename, FileMode.Open, FileAccess.Read))
                 {
                     FileContent = new byte[fs.Length];
                     fs.Read(FileContent, 0, Convert.ToInt32(fs.Length));
@@ -463,7 +468,7 @@ namespace RenvoVex
                 // step below touches nothing.
                 filenameorig = cnomei[1];
 
-                if (cnomei.Length > 1)
+                if (cnomei[1] != null)
                 {
                     if (Path.GetExtension(cnomei[1]).ToLower() != Path.GetExtension(Filename).ToLower())
                         uploadrequest.DestinationFileName = Path.GetFileNameWithoutExtension(cnomei[1]) + Path.GetExtension(Filename);
@@ -662,8 +667,9 @@ namespace RenvoVex
                 string err = string.Empty;
 
                 // Reads the code and message from the service's WebSuiteWSFault detail element; a
-                // fault without that element throws inside this handler.
-                err = ex.Detail["WebSuiteWSFault"]["CodeError"].InnerText.Trim() + " - " + ex.Detail["WebSuiteWSFault"]["Message"].InnerText;
+                // fault without that element gives its own message.
+                if (ex.Detail?["WebSuiteWSFault"] == null) err = ex.Message;
+                else err = ex.Detail["WebSuiteWSFault"]["CodeError"].InnerText.Trim() + " - " + ex.Detail["WebSuiteWSFault"]["Message"].InnerText;
                 err = err.Replace("\r\n", " - ");
                 LogFile.WriteMessage("#####   ms_WSPublisherService.PublishAtCustomer va in errore  Soap  #######" + err, "MESSAGE");
                 string sc = string.Empty;

@@ -93,7 +93,7 @@ namespace RenvoVex
                                              csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
 
                 // creazione della cartella di appoggio, se esiste la cancella
-                if (System.IO.Directory.Exists(sPathAppoggio)) System.IO.Directory.Delete(sPathAppoggio);
+                if (System.IO.Directory.Exists(sPathAppoggio)) System.IO.Directory.Delete(sPathAppoggio, true);
                 System.IO.Directory.CreateDirectory(sPathAppoggio);
 
                 System.IO.StreamWriter wrie = new System.IO.StreamWriter(System.IO.Path.Combine(sPathAppoggio,"elencowork"));
@@ -219,6 +219,7 @@ namespace RenvoVex
                                 wrie.WriteLine(inp);
                                 System.IO.File.Delete(outp);
                             }
+                            else System.IO.File.Delete(outp);
                         }
                     }
                     frm.prgbar.PerformStep();
@@ -265,7 +266,7 @@ namespace RenvoVex
                     while((linea = reacli.ReadLine()) != null) 
                     {
                         aSplit = linea.Split(new char[] {';'});
-                        if (aSplit != null) 
+                        if (aSplit.Length > (int)DefCampista.ProvSede) 
                         {
                             retur.Add("0000\t99\n");
                             retur.Add("0001\ta" + "\n");
@@ -310,7 +311,7 @@ namespace RenvoVex
                                     }
                                     else 
                                     {
-                                        string apptmp = string.Format(ComposeString(aSplit[(int)DefCampista.Mese]), "00");
+                                        string apptmp = ComposeString(aSplit[(int)DefCampista.Mese]).PadLeft(2, '0');
                                         appo = appo + apptmp;
                                         try 
                                         {
@@ -329,7 +330,7 @@ namespace RenvoVex
                                     }
                                     else 
                                     {
-                                        string apptmp = string.Format(ComposeString(aSplit[(int)DefCampista.MMDoc]), "00");
+                                        string apptmp = ComposeString(aSplit[(int)DefCampista.MMDoc]).PadLeft(2, '0');
                                         appo = appo + apptmp;
                                         try 
                                         {
@@ -349,11 +350,11 @@ namespace RenvoVex
                             retur.Add("0050\t" + dv[0]["gruppo"].ToString() + "\n");
                             appo = aSplit[(int)DefCampista.Descrizione] + " " + smese;
                             retur.Add("0031\t" + appo + "\n");
-                            appo = string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.GGDoc])) ? "00" : string.Format(ComposeString(aSplit[(int)DefCampista.GGDoc]), "00");
+                            appo = string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.GGDoc])) ? "00" : ComposeString(aSplit[(int)DefCampista.GGDoc]).PadLeft(2, '0');
                             appo += "/";
-                            appo += string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.MMDoc])) ? "00" : string.Format(ComposeString(aSplit[(int)DefCampista.MMDoc]), "00");
+                            appo += string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.MMDoc])) ? "00" : ComposeString(aSplit[(int)DefCampista.MMDoc]).PadLeft(2, '0');
                             appo += "/";
-                            appo += string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.AADoc])) ? "00" : string.Format(ComposeString(aSplit[(int)DefCampista.AADoc]), "00");
+                            appo += string.IsNullOrEmpty(ComposeString(aSplit[(int)DefCampista.AADoc])) ? "00" : ComposeString(aSplit[(int)DefCampista.AADoc]).PadLeft(2, '0');
                             if (appo.Substring(0, 2) != "00" && appo.Substring(3, 2) != "00" && appo.Substring(6) != "00"  ) 
                             {
                                retur.Add("0012\t" + appo + "\n"); 

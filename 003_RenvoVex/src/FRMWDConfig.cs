@@ -134,7 +134,7 @@ namespace RenvoVex
             {
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls12 | System.Net.SecurityProtocolType.Tls11 | System.Net.SecurityProtocolType.Tls;
                 Tls10 = true;
-                LogFileProtocol.WriteMessage("SecurityProtocol Tls1.0", "Info");
+                LogFileProtocol?.WriteMessage("SecurityProtocol Tls1.0", "Info");
                
                 if (!csUtility.TestSecurityProtocolElretra())
                     Tls10 = null;
@@ -142,13 +142,14 @@ namespace RenvoVex
             finally
             {
                
-                    LogFileProtocol.Close();
+                    LogFileProtocol?.Close();
             }
 
             if (Tls10 == true)
             {
                 RalraRa.frmTlsMessage objMessage = new RalraRa.frmTlsMessage(true);
                 objMessage.ShowDialog();
+                objMessage.Dispose();
             }
             else
             {
@@ -156,6 +157,7 @@ namespace RenvoVex
                 {
                     RalraRa.frmTlsMessage objMessage = new RalraRa.frmTlsMessage(false);
                     objMessage.ShowDialog();
+                    objMessage.Dispose();
                   
                 }
             }

@@ -55,7 +55,7 @@ namespace RenvoVex
 
         public string GetMnemonicCodeCustomer(Customer customerIn)
         {
-            string sOutput = string.Empty;
+            string sOutput = customerIn.MnemonicCode;
             try
             {
                 GetWebServices();
@@ -70,7 +70,6 @@ namespace RenvoVex
                 filters.CustomerType = customerIn.CustomerType; filters.CustomerTypeSpecified = true;
                 StudioCustomerListResult response = wsPublisherServiceOther.StudioCustomerList(credential, filters, SortingSearch.CodiceFiscalePartitaIva, true, 1, true, 10, true);
 
-                sOutput = customerIn.MnemonicCode;
                 if (response.Customers != null)
                     if (response.Customers.Length > 0)
                         if (!string.IsNullOrEmpty(response.Customers[0].Customer.MnemonicCode))
@@ -80,7 +79,7 @@ namespace RenvoVex
             catch (SoapException ex)
             {
                 string strErrore;
-                if (ex.Detail == null) strErrore = ex.Message;
+                if (ex.Detail?["WebSuiteWSFault"] == null) strErrore = ex.Message;
                 else
                 {
                     strErrore = " Errore in interrogazione Webdesk : " + ex.Detail["WebSuiteWSFault"]["CodeError"].InnerText.Trim() + " - " + ex.Detail["WebSuiteWSFault"]["Message"].InnerText;
@@ -144,15 +143,17 @@ namespace RenvoVex
             catch (SoapException ex)
             {
                 string strErrore;
-                if (ex.Detail == null) strErrore = ex.Message;
+                if (ex.Detail?["WebSuiteWSFault"] == null) strErrore = ex.Message;
                 else
                 {
                     strErrore = " Aggiornamento cliente lato Webdesk fallito: " + ex.Detail["WebSuiteWSFault"]["CodeError"].InnerText.Trim() + " - " + ex.Detail["WebSuiteWSFault"]["Message"].InnerText;
                 }
+                lOutput = false;
             }
             catch (Exception ex)
             {
                 string strErrore = ex.Message;
+                lOutput = false;
             }
 
             return lOutput;
@@ -178,7 +179,7 @@ namespace RenvoVex
             {
                 wsPublisherServiceOther = new BasicHttpBinding_IWSService02();
                 if (!UrlWebService.ToLower().StartsWith("https://") && !UrlWebService.ToLower().StartsWith("http://"))
-                    UrlWebService = "http://" + UrlWebService;
+                    UrlWebService = "https://" + UrlWebService;
                 if (UrlWebService.ToLower().EndsWith("webdesk.it"))
                     wsPublisherServiceOther.Url = UrlWebService + "/Services/WSService02.svc";
                 else

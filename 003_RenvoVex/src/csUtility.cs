@@ -156,7 +156,7 @@ namespace RenvoVex
                 Process excr = new Process();
                 excr = Process.Start(ccr);
                 excr.WaitForExit();
-                retvalue = true;
+                retvalue = excr.ExitCode == 0;
             }
             catch (Exception e)
             {
@@ -173,7 +173,7 @@ namespace RenvoVex
             try
             {
                 compr = @System.IO.Path.Combine(PathRoot,"compr");
-                if (System.IO.Directory.Exists(compr)) System.IO.Directory.Delete(compr);
+                if (System.IO.Directory.Exists(compr)) System.IO.Directory.Delete(compr, true);
                 System.IO.Directory.CreateDirectory(compr);
                 sargument = " \"" + PathRoot + "\" \"" + compr + @"\s2s.fcp" + "\"";
                 sexecr = csUtility.WorkDir + @"\" + EXECOMPR;

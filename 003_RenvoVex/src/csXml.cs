@@ -120,6 +120,7 @@ namespace RenvoVex
         public new void Load(string fileName)
         {
             _fileName = fileName;
+            _list = null;
             try
             {
                 base.Load(fileName);
@@ -152,6 +153,13 @@ namespace RenvoVex
                     writer.WriteLine("<CodStudio></CodStudio>");
                     writer.WriteLine("<WorkingPath></WorkingPath>");
                     writer.WriteLine("</TuttoTel>");
+                    writer.WriteLine("<Storm>");
+                    writer.WriteLine("<Server></Server>");
+                    writer.WriteLine("<User></User>");
+                    writer.WriteLine("<Password></Password>");
+                    writer.WriteLine("<CodStudio></CodStudio>");
+                    writer.WriteLine("<WorkingPath></WorkingPath>");
+                    writer.WriteLine("</Storm>");
                     writer.WriteLine("<Bilancio>");
                     writer.WriteLine("<Server></Server>");
                     writer.WriteLine("<User></User>");
