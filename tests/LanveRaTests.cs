@@ -71,6 +71,38 @@ namespace Tests
         }
 
         [Fact]
+        public void CsTuttoTel_PadsASingleDigitDayAndMonth()
+        {
+            string dir = RenvoVexTests.TuttoTelFolder(RenvoVexTests.Delega.Replace("delun;Delega F24;", "uni;Modello UNI;").Replace(";15;03;24;", ";5;3;2024;") + "\n");
+            Assert.Equal(0, new CsTuttoTel("mario", "segreta", ark.Url, false, false, false, true, "STUDIO1", "SEDE2", dir, true, "", false).Start());
+            RalraRa.ArkService.DocumentInfoWS d = Stored("STUDIO1", "SEDE2", "00000001.pdf");
+            Assert.Equal("UNI03", d.ClasseDocumento.SottoModello);
+            Assert.Equal(new DateTime(2024, 3, 5), d.DataDocumento);
+        }
+
+        [Fact]
+        public void SpoolSend_ReportsAFailedEncryptionAndARefusedPack()
+        {
+            string dir = RenvoVexTests.DataFolder(RenvoVexTests.Company, "spool2");
+            File.Move(Path.Combine(dir, "spool2.pdf"), Path.Combine(dir, "spool2_1.pdf"));   // the pack's copy is then 00000001_1.pdf
+            Assert.Equal(9999, new CsStorm("mario", "segreta", ark.Url, true, true, false, false, "STUDIO1", "SEDE1", dir, true, "", false).Start());
+            dir = RenvoVexTests.DataFolder(RenvoVexTests.Company, "spool3");
+            Assert.Equal(9999, new CsStorm("mario", "segreta", ark.Url, true, true, false, false, "STUDIO1", "SEDE9", dir, true, "", false).Start());
+        }
+
+        [Fact]
+        public void InteractiveSendOnArkManager_ShowsTheLastErrorInTheResults()
+        {
+            string dir = RenvoVexTests.DataFolder(RenvoVexTests.Company, "am1");
+            RalraRa.ArkService.ArkService svc = new RalraRa.ArkService.ArkService { Url = ark.Url + "/arkmanager/webservice/ArkService.asmx" };
+            CsStorm cs = new CsStorm { UrlWebService = ark.Url + "/arkmanager", IdTicket = svc.GetAuthenticationTicket("mario", "segreta", "IT").idTicket, IdStudio = "STUDIO1", IdSede = "SEDE9", PathOrigineDati = dir };
+            int ret = -1;
+            System.Collections.Generic.List<string> shown = Helpers.Answering(System.Windows.Forms.DialogResult.OK, () => ret = cs.Start());
+            Assert.Equal(0, ret);
+            Assert.Contains(shown, m => m.Contains("Sede SEDE9 inesistente"));
+        }
+
+        [Fact]
         public void SpoolSend_PacksTheEncryptedDocuments()
         {
             string dir = RenvoVexTests.DataFolder(RenvoVexTests.Company, "spool1");
@@ -195,6 +227,10 @@ namespace Tests
                 Helpers.Field<System.Windows.Forms.TextBox>(f, "txtPassword").Text = "segreta";
                 Assert.True((bool)f.GetType().GetMethod("TestDataIn", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null));
                 Assert.Equal("SEDE1", Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbsedi").SelectedValue);
+                Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbstudi").SelectedIndex = 1;   // Studio Verdi, with no sede
+                Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbstudi").SelectedIndex = 0;
+                Assert.Equal(2, Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbsedi").Items.Count);
+                Helpers.Field<System.Windows.Forms.ComboBox>(f, "cmbsedi").SelectedIndex = 0;
                 Helpers.Field<System.Windows.Forms.TextBox>(f, "txtfolderIn").Text = dir;
                 Helpers.Field<System.Windows.Forms.Button>(f, "btnOk").PerformClick();
             });

@@ -245,7 +245,7 @@ namespace LanveRa
                     LogFile = new LogWriter(Path.Combine(sPathDestTemp, "Results.log"), false);
                 else
                 {
-                    if (EmptyLog == true)
+                    if (EmptyLog == true && SaveLogFile == false)
                     {
                         try
                         {
@@ -403,7 +403,9 @@ namespace LanveRa
                     sFileCrip = filesToSend[i];
                     sFileCrip = sFileCrip.Substring(0, (sFileCrip.LastIndexOf(".")));
                     string[] arrfiles = System.IO.Directory.GetFiles(PathDoc, Path.GetFileName(sFileCrip) + "*");
-                    if (arrfiles[0].ToLower() == filesToSend[i].ToLower())
+                    if (arrfiles.Length < 2)
+                        filetosend = sFileCrip;
+                    else if (arrfiles[0].ToLower() == filesToSend[i].ToLower())
                         filetosend = arrfiles[1];
                     else
                         filetosend = arrfiles[0];
@@ -549,7 +551,8 @@ namespace LanveRa
                     {
                         if (!string.IsNullOrEmpty(sret))
                         {
-                            fr.lblNoWsArk.Text = sret.Substring(sret.IndexOf("La funzione"), sret.IndexOf("in vallarex.Ark.Service.Ark") - sret.IndexOf("La funzione"));
+                            int inizio = sret.IndexOf("La funzione"), fine = sret.IndexOf("in vallarex.Ark.Service.Ark");
+                            fr.lblNoWsArk.Text = inizio >= 0 && fine > inizio ? sret.Substring(inizio, fine - inizio) : sret;
                             fr.lblNoWsArk.Visible = true;
                         }
                     }
@@ -563,11 +566,13 @@ namespace LanveRa
 
             catch (Exception E)
             {
-                LogFile.WriteMessage("Errore generico invio documento: " + E.Message, "ERR");
+                LogFile?.WriteMessage("Errore generico invio documento: " + E.Message, "ERR");
                 ret = 9999;
             }
             finally
             {
+                LogFile?.Close();
+                LogResultSend?.Close();
                 if (System.IO.Directory.Exists(sPathDestTemp) == true)
                     System.IO.Directory.Delete(sPathDestTemp, true);
                 try { this.fr.Close(); }
@@ -653,6 +658,7 @@ namespace LanveRa
 	                        bokpack = csUtility.CriptaFile(filesToSend[i].Substring(0, filesToSend[i].LastIndexOf('.')) + "." + ext, key);
 	                        if (bokpack == false)
 	                        {
+	                            ret = 9999;
 	                            break;
 	                        }
 	                        
@@ -741,7 +747,7 @@ namespace LanveRa
                 string finlav = ms_ArkService.GetFileTempName();
 
                 // Read the file data in, and store it in a buffer
-                using (FileStream myFile = new FileStream(Filename, FileMode.Open))
+                using (FileStream myFile = new FileStream(Filename, FileMode.Open, FileAccess.Read))
                 {
                     myFile.Position = startPos;
                     int nBytesToRead = myFile.Read(bBuf, 0, flen);
@@ -756,6 +762,8 @@ namespace LanveRa
                 }
                     // verifico la destinazione
                 ArkService.RispostaWS resa = ms_ArkService.AcquisisciFileSpool(this.IdTicket, finlav, this.IdStudio, this.IdSede);
+                if (resa.Esito == ArkService.TipoEsito.KO)
+                    sret = "Errore in invio file: " + resa.DescrizioneErrore;
             }
             catch (Exception s)
             {
@@ -785,7 +793,7 @@ namespace LanveRa
                 string finlav = ms_ArkService.GetFileTempName();
 
                 // Read the file data in, and store it in a buffer
-                using (FileStream myFile = new FileStream(Filename, FileMode.Open))
+                using (FileStream myFile = new FileStream(Filename, FileMode.Open, FileAccess.Read))
                 {
                     myFile.Position = startPos;
                     int nBytesToRead = myFile.Read(bBuf, 0, flen);

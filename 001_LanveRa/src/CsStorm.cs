@@ -66,11 +66,10 @@ namespace LanveRa
 				// elaboro elenco file fisici
 				// cartella di appoggio
 				string myPathAppo = Path.Combine(Path.GetTempPath(), csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
-				// Directory.Delete without recursion throws if a folder of the same second already
-				// holds files; the catch then returns 9999.
+				// A folder of the same second that already holds files is removed with them.
 				if ( Directory.Exists(myPathAppo)==true)
 				{
-					Directory.Delete(myPathAppo);
+					Directory.Delete(myPathAppo, true);
 				}
 
 				Directory.CreateDirectory(myPathAppo);

@@ -94,10 +94,8 @@ namespace LanveRa
                 string _pathOut = Path.Combine(Path.GetTempPath(), csUtility.toSpecifyDateFormat("yyyy_MMM_dd_HHmmss"));
                 if (Directory.Exists(_pathOut))
                 {
-                    // Directory.Delete without the recursive flag removes only an empty folder. A
-                    // leftover folder that still holds files makes it throw, and the outer catch
-                    // then returns 9999.
-                    Directory.Delete(_pathOut);
+                    // A leftover folder is removed with the files it still holds.
+                    Directory.Delete(_pathOut, true);
                 }
 
                 Directory.CreateDirectory(_pathOut);
@@ -297,6 +295,8 @@ namespace LanveRa
 
                                     File.Delete(sIndOut);
                                 }
+                                else
+                                    File.Delete(sIndOut);
                             }
                         }
                     }
@@ -430,11 +430,10 @@ namespace LanveRa
 
 
                         // Fields are read by fixed position, up to index 34 and up to 56 for
-                        // tax-relevant jobs, so a shorter line throws IndexOutOfRange. That is
-                        // caught below, and no .IND is written.
+                        // tax-relevant jobs; a blank or shorter line is skipped.
                         field = record.Split(';');
 
-                        if (field != null)
+                        if (field.Length > 34)
                         {
                             arCampi.Add("0000\t99\n");   // prima riga
 
@@ -536,10 +535,9 @@ namespace LanveRa
                                     }
                                     else
                                     {
-                                        // The trimmed field, with its spaces removed, is used as
-                                        // the format string. For example "3" is appended as "3",
-                                        // not "03".
-                                        string ipad = string.Format(ComposeString(field[18]), "00");
+                                        // The trimmed field, with its spaces removed, is padded to
+                                        // two digits. For example "3" is appended as "03".
+                                        string ipad = ComposeString(field[18]).PadLeft(2, '0');
                                         nomeJob += ipad;
                                         try
                                         {
@@ -560,7 +558,7 @@ namespace LanveRa
                                     }
                                     else
                                     {
-                                        string ipad = string.Format(ComposeString(field[9]), "00");
+                                        string ipad = ComposeString(field[9]).PadLeft(2, '0');
                                         nomeJob += ipad;
                                         try
                                         {
@@ -603,11 +601,11 @@ namespace LanveRa
 
                             // Day, month and year are joined as dd/mm/yy. The date tag is written
                             // only when the result is not the all-zero value "00/00/00".
-                            nomeJob = string.Format(ComposeString(field[8]),"00");
+                            nomeJob = ComposeString(field[8]).PadLeft(2, '0');
                             nomeJob += "/";
-                            nomeJob += string.Format(ComposeString(field[9]), "00");
+                            nomeJob += ComposeString(field[9]).PadLeft(2, '0');
                             nomeJob += "/";
-                            nomeJob += string.Format(ComposeString(field[10]), "00");
+                            nomeJob += ComposeString(field[10]).PadLeft(2, '0');
 
                             if (nomeJob != "00/00/00")
                                 arCampi.Add("0012\t" + nomeJob + "\n");
@@ -800,9 +798,9 @@ namespace LanveRa
                             }
 
                             // The intermediary block is added only for tax-relevant jobs whose
-                            // line has more than 36 fields, and then only when field 55 or 56
+                            // line holds all 57 fields, and then only when field 55 or 56
                             // holds a value.
-                            if (Convert.ToBoolean(dv[0]["rilevanzatributaria"]) && field.Length>36)
+                            if (Convert.ToBoolean(dv[0]["rilevanzatributaria"]) && field.Length>56)
                             {
                                 if (!string.IsNullOrEmpty(field[55]) || !string.IsNullOrEmpty(field[56]))
                                 {

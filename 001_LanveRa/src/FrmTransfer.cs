@@ -772,7 +772,7 @@ namespace LanveRa
 
 		private void cmbstudi_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-			if (cmbstudi.Items.Count > 0 && cmbstudi.DataSource !=null && cmbsedi.Items.Count > 0)
+			if (cmbstudi.Items.Count > 0 && cmbstudi.DataSource !=null && cmbsedi.DataSource != null)
 			{
 				DataView sdv = (DataView)cmbsedi.DataSource;
 				sdv.Sort = "densede";   
@@ -1205,23 +1205,25 @@ namespace LanveRa
             {
                 System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls;
                 check = true;
-                LogFileProtocol.WriteMessage("SecurityProtocol Tls1.0", "Info");
+                LogFileProtocol?.WriteMessage("SecurityProtocol Tls1.0", "Info");
                 
                 if (!csUtility.TestSecurityProtocol()) check = null;
             }
             finally
             {
-                LogFileProtocol.Close();
+                LogFileProtocol?.Close();
             }
             if (check == true)
             {
                 RalraRa.frmTlsMessage frmt = new RalraRa.frmTlsMessage(true);
                 frmt.ShowDialog();
+                frmt.Dispose();
             }
             else if (check == null)
             {
                 RalraRa.frmTlsMessage frmt = new RalraRa.frmTlsMessage(false);
                 frmt.ShowDialog();
+                frmt.Dispose();
             }
         }
 
@@ -1458,7 +1460,7 @@ namespace LanveRa
             this.cmbstudi.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.cmbstudi.Name = "cmbstudi";
             this.cmbstudi.Size = new System.Drawing.Size(536, 26);
-            this.cmbstudi.Sorted = true;
+            this.cmbstudi.Sorted = false;
             this.cmbstudi.TabIndex = 5;
             this.cmbstudi.SelectedIndexChanged += new System.EventHandler(this.cmbstudi_SelectedIndexChanged);
             this.cmbstudi.Enter += new System.EventHandler(this.cmbstudi_Enter);

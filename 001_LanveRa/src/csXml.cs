@@ -124,8 +124,8 @@ namespace LanveRa
 
         /// <summary>
         /// A path with no "//" anywhere gets "//" prepended, so "Storm/User" becomes
-        /// "//Storm/User". The last node list is reused while the path is unchanged and the list is
-        /// not empty; otherwise the nodes are selected again.
+        /// "//Storm/User". The last node list is reused while the path is unchanged, the list is
+        /// not empty and no Load came in between; otherwise the nodes are selected again.
         /// </summary>
         private void GetList(string xpath)
         {
@@ -180,6 +180,7 @@ namespace LanveRa
         public void Load(string fileName)
         {
             _fileName = fileName;
+            _list = null;
 
             try
             {
