@@ -165,7 +165,7 @@ namespace RalraRa
         /// <summary>
         /// Add Id number
         /// </summary>
-        public static ushort AddIdNumber = 0x3000;
+        public static ushort AddIdNumber = 0x4000;
         //DRIVEREXTRA, DEVMODE.dmDriverExtra
         /// <summary>
         /// Link web

@@ -325,7 +325,7 @@ namespace RalraRa
         /// Takes a buffer and its length for the value that is read back.
         /// </summary>
         [DllImport("cdintf.dll")]
-        public static extern Int64 GetPrinterParamStr(UInt32 hPrinter, string szParam, String szValue, Int64 nlen);
+        public static extern Int64 GetPrinterParamStr(UInt32 hPrinter, string szParam, StringBuilder szValue, Int64 nlen);
 
         /// <summary>
         /// Integer counterpart of SetPrinterParamStr.
@@ -553,16 +553,16 @@ namespace RalraRa
         public static extern Int64 CaptureEvents(UInt32 hPrinter, Int64 bCapture);
 
         /// <summary>
-        /// Receives the message through a ref string with MaxMsg as its limit.
+        /// Receives the message in a buffer of at least MaxMsg characters.
         /// </summary>
         [DllImport("cdintf.dll")]
-        public static extern void GetLastErrorMsg(ref string Msg, Int64 MaxMsg);
+        public static extern void GetLastErrorMsg(StringBuilder Msg, Int64 MaxMsg);
 
         /// <summary>
         /// Same calling shape as GetLastErrorMsg.
         /// </summary>
         [DllImport("cdintf.dll")]
-        public static extern void GetDocumentTitle(ref string Msg, Int64 MaxMsg);
+        public static extern void GetDocumentTitle(StringBuilder Msg, Int64 MaxMsg);
 
         /// <summary>
         /// Takes a window class name as the message target.
