@@ -641,12 +641,12 @@ namespace LanveRa
                             // "p7m" or "xml".
                             foreach (FileInfo file in Files)
                             {
-                                if (file.Extension.Contains("p7m"))
+                                if (file.Extension.ToLower().Contains("p7m"))
                                 {
                                     sST = "XML.P7M";
                                 }
                                 else
-                                    if (file.Extension.Contains("xml"))
+                                    if (file.Extension.ToLower().Contains("xml"))
                                 {
                                     sST = "XML";
                                 }

@@ -368,8 +368,8 @@ namespace RenvoVex
                             System.IO.FileInfo[] fileTmpAr = new System.IO.DirectoryInfo(pathfile).GetFiles("*.*");
                             foreach (System.IO.FileInfo fileTmp in fileTmpAr)
                             {
-                                if(fileTmp.Extension.Contains("p7m")) codice = "XML.P7M";
-                                else if(fileTmp.Extension.Contains("xml")) codice = "XML";
+                                if(fileTmp.Extension.ToLower().Contains("p7m")) codice = "XML.P7M";
+                                else if(fileTmp.Extension.ToLower().Contains("xml")) codice = "XML";
                             }
                             retur.Add("0020\t" + codice + "\n");
                             if (!string.IsNullOrEmpty(aSplit[(int)DefCampista.CodAzienda])) 
